@@ -11,11 +11,11 @@ namespace LightSwitchApplication.Implementation
     /// Implements the Product entity.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "12.0.0.0")]
-    [System.Data.Objects.DataClasses.EdmEntityType(NamespaceName = "LightSwitchApplication", Name = "Product")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName = "LightSwitchApplication", Name = "Product")]
     [System.Diagnostics.DebuggerNonUserCode()]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class Product : System.Data.Objects.DataClasses.EntityObject, Microsoft.LightSwitch.Internal.IEntityImplementation, LS.Product.DetailsClass.IImplementation
+    public class Product : System.Data.Entity.Core.Objects.DataClasses.EntityObject, Microsoft.LightSwitch.Internal.IEntityImplementation, LS.Product.DetailsClass.IImplementation
     {
         /// <summary>
         /// Create a new Product object.
@@ -36,7 +36,7 @@ namespace LightSwitchApplication.Implementation
         /// <summary>
         /// There are no comments for Id in the schema.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Id
         {
@@ -59,13 +59,13 @@ namespace LightSwitchApplication.Implementation
         /// <summary>
         /// There are no comments for RowVersion in the schema.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] RowVersion
         {
             get
             {
-                return System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._RowVersion);
+                return System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._RowVersion);
             }
             set
             {
@@ -79,7 +79,7 @@ namespace LightSwitchApplication.Implementation
         /// <summary>
         /// There are no comments for ProductName in the schema.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ProductName
         {
@@ -99,7 +99,7 @@ namespace LightSwitchApplication.Implementation
         /// <summary>
         /// There are no comments for ProductPrice in the schema.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal ProductPrice
         {
@@ -118,21 +118,21 @@ namespace LightSwitchApplication.Implementation
         /// <summary>
         /// There are no comments for OrderDetail in the schema.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LightSwitchApplication", "OrderDetail_Product", "OrderDetail")]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LightSwitchApplication", "OrderDetail_Product", "OrderDetail")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<OrderDetail> OrderDetails
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<OrderDetail> OrderDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<OrderDetail>("LightSwitchApplication.OrderDetail_Product", "OrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<OrderDetail>("LightSwitchApplication.OrderDetail_Product", "OrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<OrderDetail>("LightSwitchApplication.OrderDetail_Product", "OrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<OrderDetail>("LightSwitchApplication.OrderDetail_Product", "OrderDetail", value);
                 }
             }
         }

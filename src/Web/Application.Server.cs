@@ -89,8 +89,8 @@ namespace LightSwitchApplication.Implementation
 {
     using System;
     using System.Linq;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Reflection;
     using Microsoft.LightSwitch;
     using Microsoft.LightSwitch.Model;
