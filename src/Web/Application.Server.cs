@@ -115,8 +115,7 @@ namespace LightSwitchApplication.Implementation
 
         public System.Linq.IQueryable<LS.Order> OrdersForUser()
         {
-            System.Linq.IQueryable<LS.Order> result = base.GetQuery<LS.Order>("Orders");
-            return result;
+            return base.GetQuery<LS.Order>("Orders");
         }
 
         #endregion
